@@ -31,9 +31,9 @@ public class AccessorTests : IRecorder
     public void WordsAreWrittenAndRead()
     {
         SYSMACGatewayAddress a = new("W1"), b = new("W2");
-        _accessor.DataAccessor.Write(a, -32768);
+        _accessor.DataAccessor.Write(a, short.MinValue);
         _accessor.DataAccessor.Write(b, 1234);
-        Assert.Equal([-32768, 1234], [_accessor.DataAccessor.Read(a), _accessor.DataAccessor.Read(b)]);
+        Assert.Equal([short.MinValue, 1234], [_accessor.DataAccessor.Read(a), _accessor.DataAccessor.Read(b)]);
     }
 
     [Fact]
